@@ -1,0 +1,11 @@
+using System.Collections;
+
+namespace GALROREL.Tools.Xbox360Remote.gui
+{
+    public interface IXBoxWatson
+    {
+        IDictionary GameArguments { get; }
+        bool TitleRunning { get; set; }
+        int XApiReturnValue { get; set; }
+    }
+}
